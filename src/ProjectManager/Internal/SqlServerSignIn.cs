@@ -93,8 +93,7 @@ namespace Autodesk.ProcessPower.ProjectManager.Internal
                 return false;
             }
 
-            String dbCacheName = prjPart.DataCacheFile;
-            return (GetSqlAuthInfoFromDcf(out dataSource, dbCacheName));
+            return GetSqlAuthInfoFromDcf(out dataSource, prjPart.DataCacheFile);
         }
 
 
